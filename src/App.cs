@@ -1,6 +1,5 @@
 using Xamarin.Forms;
 using HelpfulTips.Models;
-using HelpfulTips.Services;
 using Xamarin.Essentials;
 
 namespace HelpfulTips
