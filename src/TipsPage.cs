@@ -26,7 +26,7 @@ namespace HelpfulTips
             var user = manager.GetActiveUser();
             proButton.IsVisible = !user.IsPremium;
             base.OnAppearing();
-            var todaysTip = await manager.GetTodaysTip(this.user);
+            var todaysTip = await manager.GetTodaysTip(user);
             if (this.selectedItem == null || this.selectedItem.Id != todaysTip.Id)
             {
                 this.selectedItem = todaysTip;
