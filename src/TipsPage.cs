@@ -211,6 +211,7 @@ namespace HelpfulTips
                     else if (purchase.State == PurchaseState.Purchased)
                     {
                         //Valid purchase
+                        var user = manager.GetActiveUser();
                         user.PurchaseId = purchase.Id;
                         user.PurchaseToken = purchase.PurchaseToken;
                         user.PurchaseState = purchase.State;
