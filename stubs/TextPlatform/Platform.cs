@@ -64,8 +64,7 @@ namespace TextPlatform
             this.output = output;
             MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, args) => alerts.Add(args));
             app.DescendantAdded += (sender, e) => Answer(e.Element);
-            Answer(app.MainPage);
-            foreach (var element in app.MainPage.Descendants())
+            foreach (var element in new[] { app.MainPage }.Concat(app.MainPage.Descendants()))
             {
                 Answer(element);
             }
