@@ -14,8 +14,7 @@ namespace HelpfulTips.Terminal
             TextPlatform.Platform.Init();
             App.Init(new Program());
             var folder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-            Directory.CreateDirectory(folder);
-            var path = args.Length > 0 ? args[0] : Path.Combine(folder, "HelpfulTips.db3");
+            var path = args.Length > 0 ? args[0] : Path.Combine(Directory.CreateDirectory(folder).FullName, "HelpfulTips.db3");
             TextPlatform.Platform.Run(new App(path), Console.In, Console.Out);
         }
 

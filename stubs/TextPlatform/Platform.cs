@@ -110,11 +110,12 @@ namespace TextPlatform
                     done = Click(text, elements.OfType<Button>().FirstOrDefault(b => b.Text == text));
                     break;
                 case "select":
-                    var list = elements.OfType<ListView>().FirstOrDefault(l => Rows(l).Any(r => r.Value == text));
-                    done = list != null;
+                    var row = elements.OfType<ListView>().SelectMany(l => Rows(l).Select(r => new { List = l, Item = r.Key, Text = r.Value }))
+                        .FirstOrDefault(r => r.Text == text);
+                    done = row != null;
                     if (done)
                     {
-                        list.SelectedItem = Rows(list).First(r => r.Value == text).Key;
+                        row.List.SelectedItem = row.Item;
                     }
                     break;
                 case "tap":
