@@ -13,8 +13,8 @@ namespace HelpfulTips.Terminal
         {
             TextPlatform.Platform.Init();
             App.Init(new Program());
-            var folder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-            var path = args.Length > 0 ? args[0] : Path.Combine(Directory.CreateDirectory(folder).FullName, "HelpfulTips.db3");
+            var folder = Environment.SpecialFolder.LocalApplicationData;
+            var path = args.Length > 0 ? args[0] : Path.Combine(Environment.GetFolderPath(folder, Environment.SpecialFolderOption.Create), "HelpfulTips.db3");
             TextPlatform.Platform.Run(new App(path), Console.In, Console.Out);
         }
 
