@@ -138,8 +138,13 @@ namespace HelpfulTips
 
         protected override void OnStart()
         {
-            // Properties is a shared key-value store; this flag is cleared in OnSleep, and
-            // OnResume does not set it back.
+            // Properties is a shared key-value store; this flag is cleared in OnSleep and set
+            // again in OnResume.
+            Application.Current.Properties["IsAppInForeground"] = true;
+        }
+
+        protected override void OnResume()
+        {
             Application.Current.Properties["IsAppInForeground"] = true;
         }
 

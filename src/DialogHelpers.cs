@@ -10,6 +10,7 @@ namespace HelpfulTips
         public static Task<string> InputBox(string title, string question, INavigation navigation)
         {
             var tcs = new TaskCompletionSource<string>();
+            var closing = false;
             var titleLabel = new Label { Text = title, FontAttributes = FontAttributes.Bold };
             var questionLabel = new Label { Text = question };
             var txtInput = new Entry { Text = lastEntry };
@@ -23,6 +24,8 @@ namespace HelpfulTips
 
             doneButton.Clicked += async (s, e) =>
                {
+                   if (closing) return;
+                   closing = true;
                    var result = txtInput.Text;
                    await navigation.PopAsync();
                    lastEntry = result;
@@ -38,6 +41,8 @@ namespace HelpfulTips
 
             cancelButton.Clicked += async (s, e) =>
             {
+                if (closing) return;
+                closing = true;
                 await navigation.PopAsync();
                 tcs.SetResult(null);
             };
@@ -70,6 +75,10 @@ namespace HelpfulTips
             var contentPage = new ContentPage();
             NavigationPage.SetHasNavigationBar(contentPage, false);
             contentPage.Content = stackLayout;
+            contentPage.PropertyChanged += (s, e) =>
+            {
+                if (e.PropertyName == nameof(Page.Parent) && contentPage.Parent == null && !closing) tcs.SetResult(null);
+            };
             navigation.PushAsync(contentPage);
             txtInput.Focus();
             return tcs.Task;

@@ -25,6 +25,8 @@ namespace HelpfulTips
 
             if (user.CultureCode == null)
             {
+                if (Children.Count > 0) return;
+
                 introPage = new NavigationPage(new IntroPage(manager, LoadMenusForNewUser, true))
                 {
                     Title = MainResources.Welcome
@@ -44,7 +46,7 @@ namespace HelpfulTips
 
                 await VerifyProVersion();
 
-                LoadMenus();
+                if (Children.Count == 0) LoadMenus();
             }
 
             await App.ConcreteApp.ClearBackground();

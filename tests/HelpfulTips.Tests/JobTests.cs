@@ -1,6 +1,8 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
 using HelpfulTips.Models;
 using HelpfulTips.Terminal;
 using Xamarin.Forms;
@@ -143,6 +145,23 @@ namespace HelpfulTips.Tests
             Assert.Contains("[not-a-code]", pages[15]);
             Assert.Contains("alert: Gift code not redeemed\nThis gift code has expired.", pages[17]);
             Assert.False(Start.User(database).IsPremium);
+        }
+
+        [Fact]
+        public async Task ATapOnTheClosingRedeemPageIsLetGo()
+        {
+            TextPlatform.Platform.Init();
+            new App(Start.NewDatabase());
+            var gifting = new NavigationPage(new ContentPage());
+            var code = DialogHelpers.InputBox("", "", gifting.Navigation);
+            var continueButton = (IButtonController)gifting.CurrentPage.Descendants().OfType<Button>().Last();
+            gifting.CurrentPage.Descendants().OfType<Entry>().Single().Text = "a-code";
+
+            continueButton.SendClicked();
+            continueButton.SendClicked();
+
+            Assert.Equal("a-code", await code);
+            Assert.Single(gifting.Navigation.NavigationStack);
         }
 
         [Fact]
