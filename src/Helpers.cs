@@ -48,21 +48,21 @@ namespace HelpfulTips
         {
             DateTime t1 = date.Date;
 
-            int yearsDifference = t1.Month - otherDate.Month;
-            int monthsDifference = t1.Year - otherDate.Year;
+            int monthsDifference = t1.Month - otherDate.Month;
+            int yearsDifference = t1.Year - otherDate.Year;
 
             if (t1.Day < otherDate.Day)
             {
-                yearsDifference--;
-            }
-
-            if (yearsDifference < 0)
-            {
                 monthsDifference--;
-                yearsDifference += 12;
             }
 
-            return $"{monthsDifference} {MainResources.YearsShort} {yearsDifference} {MainResources.MonthsShort}";
+            if (monthsDifference < 0)
+            {
+                yearsDifference--;
+                monthsDifference += 12;
+            }
+
+            return $"{yearsDifference} {MainResources.YearsShort} {monthsDifference} {MainResources.MonthsShort}";
         }
     }
 }
