@@ -17,7 +17,7 @@ namespace HelpfulTips
             CultureInfo.DefaultThreadCurrentCulture = cultureInfo;
         }
 
-        internal static Frame GetRoundedBox2()
+        internal static Frame GetRoundedPanel()
         {
             var frame = new Frame();
             frame.BackgroundColor = App.backgroundPanelColor;

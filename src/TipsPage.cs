@@ -10,7 +10,7 @@ namespace HelpfulTips
     public class TipsPage : ContentPage
     {
         private LocalDbManager manager;
-        private TipView selectedItem;
+        private TipView shownTip;
         private Grid layoutGrid;
         private User user;
 
@@ -27,19 +27,19 @@ namespace HelpfulTips
             proButton.IsVisible = !user.IsPremium;
             base.OnAppearing();
             var todaysTip = await manager.GetTodaysTip(user);
-            if (this.selectedItem == null || this.selectedItem.Id != todaysTip.Id)
+            if (this.shownTip == null || this.shownTip.Id != todaysTip.Id)
             {
-                this.selectedItem = todaysTip;
+                this.shownTip = todaysTip;
             }
             await ShowTip();
         }
 
         public async Task ShowTip()
         {
-            contentLabel.Text = selectedItem.Text;
-            numberLabel.Text = selectedItem.NumberText;
-            categoryLabel.Text = selectedItem.CategoryText;
-            contentHeaderLabel.Text = selectedItem.HeaderText;
+            contentLabel.Text = shownTip.Text;
+            numberLabel.Text = shownTip.NumberText;
+            categoryLabel.Text = shownTip.CategoryText;
+            contentHeaderLabel.Text = shownTip.HeaderText;
             await Task.Delay(10);
             await scrollView.ScrollToAsync(0, 0, true);
 
@@ -61,13 +61,6 @@ namespace HelpfulTips
                 ColumnDefinitions = {
                     new ColumnDefinition {Width = new GridLength (1, GridUnitType.Star) }
                 }
-            };
-
-            var topicsLabel = new Label
-            {
-                Text = MainResources.Tip,
-                HorizontalOptions = LayoutOptions.CenterAndExpand,
-                VerticalOptions = LayoutOptions.Start
             };
 
             contentLabel = new Label { FontSize = Device.GetNamedSize(NamedSize.Medium, typeof(Label)), Text = "", HorizontalOptions = LayoutOptions.Start, VerticalOptions = LayoutOptions.StartAndExpand };
@@ -102,7 +95,7 @@ namespace HelpfulTips
             proButton.Clicked += ProButtonClicked;
             var user = manager.GetActiveUser();
             proButton.IsVisible = !user.IsPremium;
-            var animalsStackLayout = new StackLayout { Orientation = StackOrientation.Vertical };
+            var tipStackLayout = new StackLayout { Orientation = StackOrientation.Vertical };
             scrollView = new ScrollView { Orientation = ScrollOrientation.Vertical, Padding = new Thickness(0, 0, 7, 0) };
             var contentStack = new StackLayout { Orientation = StackOrientation.Vertical };
             contentStack.Children.Add(contentLabel);
@@ -134,16 +127,16 @@ namespace HelpfulTips
             tipInfoGrid.Children.Add(tipNumberStackLayout, 0, 0);
             tipInfoGrid.Children.Add(categoryLabel, 1, 0);
 
-            animalsStackLayout.Children.Add(tipInfoGrid);
-            animalsStackLayout.Children.Add(new BoxView { BackgroundColor = App.borderColor, HeightRequest = 1, HorizontalOptions = LayoutOptions.FillAndExpand });
+            tipStackLayout.Children.Add(tipInfoGrid);
+            tipStackLayout.Children.Add(new BoxView { BackgroundColor = App.borderColor, HeightRequest = 1, HorizontalOptions = LayoutOptions.FillAndExpand });
 
             contentHeaderLabel = new Label { FontSize = Device.GetNamedSize(NamedSize.Medium, typeof(Label)), FontAttributes = FontAttributes.Bold };
-            animalsStackLayout.Children.Add(contentHeaderLabel);
-            animalsStackLayout.Children.Add(new BoxView { BackgroundColor = App.borderColor, HeightRequest = 1, HorizontalOptions = LayoutOptions.FillAndExpand });
-            animalsStackLayout.Children.Add(scrollView);
-            var animalContainer = Helpers.GetRoundedBox2();
-            animalContainer.Content = animalsStackLayout;
-            layoutGrid.Children.Add(animalContainer, 0, 0);
+            tipStackLayout.Children.Add(contentHeaderLabel);
+            tipStackLayout.Children.Add(new BoxView { BackgroundColor = App.borderColor, HeightRequest = 1, HorizontalOptions = LayoutOptions.FillAndExpand });
+            tipStackLayout.Children.Add(scrollView);
+            var tipContainer = Helpers.GetRoundedPanel();
+            tipContainer.Content = tipStackLayout;
+            layoutGrid.Children.Add(tipContainer, 0, 0);
 
             var buttonGrid = new Grid
             {
@@ -174,14 +167,14 @@ namespace HelpfulTips
         public async void NextTipButtonClicked(object sender, EventArgs e)
         {
 
-            selectedItem = await manager.GetNextTip(user);
+            shownTip = await manager.GetNextTip(user);
             await ShowTip();
         }
 
         public async void PreviousTipButtonClicked(object sender, EventArgs e)
         {
 
-            selectedItem = await manager.GetPreviousTip(user);
+            shownTip = await manager.GetPreviousTip(user);
             await ShowTip();
         }
 
