@@ -74,26 +74,26 @@ namespace HelpfulTips
 
             continueButton.Clicked += continueButtonClicked;
 
-            var gr = new Grid()
+            var languageGrid = new Grid()
             {
                 VerticalOptions = LayoutOptions.FillAndExpand,
                 Padding = new Thickness(10, 9, 10, 15)
             };
 
-            gr.RowDefinitions.Add(new RowDefinition { Height = new GridLength(10, GridUnitType.Star) });
-            gr.RowDefinitions.Add(new RowDefinition { Height = new GridLength(30, GridUnitType.Star) });
-            gr.RowDefinitions.Add(new RowDefinition { Height = new GridLength(50 , GridUnitType.Absolute) });
+            languageGrid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(10, GridUnitType.Star) });
+            languageGrid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(30, GridUnitType.Star) });
+            languageGrid.RowDefinitions.Add(new RowDefinition { Height = new GridLength(50 , GridUnitType.Absolute) });
 
-            gr.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
+            languageGrid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
 
-            gr.Children.Add(new Image {
+            languageGrid.Children.Add(new Image {
                 Source = ImageSource.FromFile("clock.png")
             }, 0, 0);
 
-            gr.Children.Add(this.list, 0, 1);
-            gr.Children.Add(continueButton, 0, 2);
+            languageGrid.Children.Add(this.list, 0, 1);
+            languageGrid.Children.Add(continueButton, 0, 2);
 
-            Content = gr;
+            Content = languageGrid;
         }
 
         private void ListItemSelected(object sender, SelectedItemChangedEventArgs e)
@@ -144,18 +144,18 @@ namespace HelpfulTips
 
             mainGrid.ColumnDefinitions.Add(new ColumnDefinition { Width = new GridLength(1, GridUnitType.Star) });
 
-            var label = new Label
+            var agreementLabel = new Label
             {
                 Text = MainResources.PrivacyAgreement,
                 HorizontalOptions = LayoutOptions.StartAndExpand
             };
 
-            var label2 = new Label
+            var termsLabel = new Label
             {
                 Text = MainResources.TermsAndConditions
             };
 
-            var label3 = new Label
+            var policyLabel = new Label
             {
                 Text = MainResources.PrivacyPolicy
             };
@@ -165,7 +165,7 @@ namespace HelpfulTips
                 Padding = 0,
                 VerticalOptions = LayoutOptions.Center
             };
-            termsStack.Children.Add(label2);
+            termsStack.Children.Add(termsLabel);
             termsStack.Children.Add(new BoxView
             {
                 BackgroundColor = App.textColor,
@@ -178,7 +178,7 @@ namespace HelpfulTips
                 Padding = 0,
                 VerticalOptions = LayoutOptions.Center
             };
-            policyStack.Children.Add(label3);
+            policyStack.Children.Add(policyLabel);
             policyStack.Children.Add(new BoxView
             {
                 BackgroundColor = App.textColor,
@@ -217,7 +217,7 @@ namespace HelpfulTips
 
             var stack = new StackLayout { Orientation = StackOrientation.Vertical, Children =
                 {
-                    label,
+                    agreementLabel,
                     underlineLabelContainer,
                 }
             };
@@ -236,7 +236,7 @@ namespace HelpfulTips
 
         public async void LanguageChangedCallback()
         {
-            var cultureInfo = System.Globalization.CultureInfo.DefaultThreadCurrentUICulture;
+            var cultureInfo = CultureInfo.DefaultThreadCurrentUICulture;
             CultureInfo.DefaultThreadCurrentCulture = cultureInfo;
             CultureInfo.CurrentUICulture = cultureInfo;
             CultureInfo.CurrentCulture = cultureInfo;

@@ -12,7 +12,7 @@ namespace HelpfulTips {
         /// This is static, so every instance shares it. Each tip fetch overwrites it, including the
         /// support message.
         /// </summary>
-        public static TipView CatchedTipView { get; set; }
+        public static TipView CachedTipView { get; set; }
 
         private object locker = new object();
 
@@ -116,7 +116,7 @@ namespace HelpfulTips {
                 SubcategoryCode = tip.SubcategoryCode,
                 HeaderCode = tip.HeaderCode,
             };
-            LocalDbManager.CatchedTipView = tipView;
+            LocalDbManager.CachedTipView = tipView;
 
             return tipView;
         }
@@ -204,7 +204,7 @@ namespace HelpfulTips {
                     SubcategoryCode = tip.SubcategoryCode,
                     HeaderCode = tip.HeaderCode,
                 };
-                LocalDbManager.CatchedTipView = tipView;
+                LocalDbManager.CachedTipView = tipView;
 
                 return tipView;
             }

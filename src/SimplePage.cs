@@ -19,7 +19,7 @@ namespace HelpfulTips
                 Style = (Style)Application.Current.Resources["alternateButtonStyle"]
             };
 
-            doneButton.Clicked += nextButtonClicked;
+            doneButton.Clicked += doneButtonClicked;
 
             var scroll = new ScrollView();
 
@@ -29,7 +29,7 @@ namespace HelpfulTips
                 VerticalOptions = LayoutOptions.StartAndExpand
             };
 
-            var header1 = new Label
+            var headerLabel = new Label
             {
                 Text = header,
                 FontSize = Device.GetNamedSize(NamedSize.Large, typeof(Label)),
@@ -37,15 +37,15 @@ namespace HelpfulTips
                 HorizontalOptions = LayoutOptions.FillAndExpand
             };
 
-            var text1 = new Label
+            var textLabel = new Label
             {
                 Text = text,
                 VerticalOptions = LayoutOptions.FillAndExpand,
                 HorizontalOptions = LayoutOptions.StartAndExpand
             };
 
-            mainStack.Children.Add(header1);
-            mainStack.Children.Add(text1);
+            mainStack.Children.Add(headerLabel);
+            mainStack.Children.Add(textLabel);
             mainStack.Children.Add(doneButton);
 
             scroll.Content = mainStack;
@@ -54,7 +54,7 @@ namespace HelpfulTips
 
         }
 
-        private async void nextButtonClicked(object sender, EventArgs e)
+        private async void doneButtonClicked(object sender, EventArgs e)
         {
             doneCallback();
         }
