@@ -26,8 +26,6 @@ namespace HelpfulTips
 
         private ObservableCollection<GiftCode> giftCodesObservable = new ObservableCollection<GiftCode>();
 
-        private ListView list;
-
         private bool initialRun = true;
 
         public GiftingPage(LocalDbManager manager, Action loadMenus)
@@ -57,12 +55,12 @@ namespace HelpfulTips
             foreach (var n in manager.Get<GiftCode>().Where(f => f.ValidUntil.Value.Date >= DateTime.Today))
                 giftCodesObservable.Add(n);
 
-            DataTemplate levelDataTemplate = new DataTemplate(() =>
+            DataTemplate codeDataTemplate = new DataTemplate(() =>
             {
                 StackLayout layout = new StackLayout { Padding = new Thickness(10, 8, 10, 12) };
-                Label label1 = new Label();
-                label1.SetBinding(Label.TextProperty, "Code", BindingMode.Default, stringFormat: "{0}");
-                layout.Children.Add(label1);
+                Label codeLabel = new Label();
+                codeLabel.SetBinding(Label.TextProperty, "Code", BindingMode.Default, stringFormat: "{0}");
+                layout.Children.Add(codeLabel);
 
                 return new ViewCell { View = layout };
             });
@@ -70,7 +68,7 @@ namespace HelpfulTips
             var list = new ListView
             {
                 ItemsSource = giftCodesObservable,
-                ItemTemplate = levelDataTemplate,
+                ItemTemplate = codeDataTemplate,
                 RowHeight = 40,
                 SeparatorVisibility = SeparatorVisibility.Default
             };
@@ -98,11 +96,11 @@ namespace HelpfulTips
                     Body = string.Format(MainResources.GiftBody, code.Code, code.ValidUntil.Value.ToString("d"))
                 });
             }
-            catch (FeatureNotSupportedException fbsEx)
+            catch (FeatureNotSupportedException)
             {
                 await DisplayAlert(MainResources.Gift, MainResources.EmailNotSupported, MainResources.Continue);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 await DisplayAlert(MainResources.Gift, MainResources.EmailError, MainResources.Continue);
             }

@@ -9,7 +9,6 @@ namespace HelpfulTips
     {
         private LocalDbManager manager;
         private Action reloadMenu;
-        private Button continueButton;
         private bool initialRun = true;
         protected override async void OnAppearing()
         {
@@ -20,8 +19,6 @@ namespace HelpfulTips
                 initialRun = false;
             }
         }
-
-        private ListView list;
 
         public SettingsPage(LocalDbManager manager, Action loadMenus)
         {
